@@ -14,6 +14,7 @@ namespace ReadToken
 		private int m_Position;
 		private TokenResult m_Result;
 		private string m_Token;
+		private int m_Number;
 
 		public bool SetBuffer(string path)
 		{
@@ -81,8 +82,7 @@ namespace ReadToken
 
 			this.m_Token = this.m_Buffer.Substring(start, this.m_Position - start);
 
-			int number;
-			this.m_Result = int.TryParse(this.m_Token, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out number) ? TokenResult.TOKEN_NUMBER : TokenResult.TOKEN_STRING;
+			this.m_Result = int.TryParse(this.m_Token, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out this.m_Number) ? TokenResult.TOKEN_NUMBER : TokenResult.TOKEN_STRING;
 			return this.m_Result;
 		}
 
@@ -96,7 +96,7 @@ namespace ReadToken
 				throw new FormatException(string.Format("Expected a number but found {0} at position {1}", this.Describe(), this.m_Position));
 			}
 
-			return int.Parse(this.m_Token, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture);
+			return this.m_Number;
 		}
 
 		public string GetAsString()
