@@ -292,7 +292,7 @@ namespace SellaTro
 				this.m_ResetReward.Clear();
 				this.m_ResetSurprise.Clear();
 
-				int EventBagID = 0;
+				int SurpriseIndex = 0;
 
 				while (true)
 				{
@@ -391,7 +391,7 @@ namespace SellaTro
 							ResetSurprise info = new ResetSurprise();
 							// Surprise indexes are numbered 0, 1, 2… in file order; the row's
 							// first column is the reset mode.
-							info.Index = EventBagID++;
+							info.Index = SurpriseIndex++;
 							info.ResetMode = s.GetNumber();
 							info.ResetNumber = s.GetAsNumber();
 							info.AccountLevel = s.GetAsNumber();
